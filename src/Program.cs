@@ -46,6 +46,39 @@ public static class AppConfig
 
     static string settingTemplateCustomized = "config2.txt";
 
+    public static string av()
+    {
+        return settingPortName;
+    }
+
+    public static int gm()
+    {
+        return settingBaudRate;
+    }
+
+    public static string ax()
+    {
+        return settingFrequency.ToString();
+    }
+
+    // 接続オプションを保存します。
+    public static void Apply(string portName, int baudRate, int frequency)
+    {
+        settingPortName = portName;
+        settingBaudRate = baudRate;
+        settingFrequency = frequency;
+    }
+}
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new MainForm());
+    }
 }
 
 public sealed partial class MainForm : Form
@@ -122,6 +155,8 @@ public sealed partial class MainForm : Form
     System.Windows.Forms.Panel tableLayoutPanel12;
     System.Windows.Forms.Label missionConsumedEnergyLabel_var;
     System.IO.Ports.SerialPort serialPort_var;
+    System.Windows.Forms.MenuStrip menuStrip;
+    System.Windows.Forms.ToolStripMenuItem optionsMenuItem;
     bool receiving = false;
     bool errorReceiving = false;
 
@@ -143,6 +178,67 @@ public sealed partial class MainForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponents()
+    {
+        this.components_var = new System.ComponentModel.Container();
+        this.displayUpdateTimer_var = new System.Windows.Forms.Timer(this.components_var);
+        this.serialPort_var = new System.IO.Ports.SerialPort(this.components_var);
+        this.menuStrip = new System.Windows.Forms.MenuStrip();
+        this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.tableLayoutPanel12 = new System.Windows.Forms.Panel();
+        this.tableLayoutPanel8 = new System.Windows.Forms.Panel();
+        this.missionStatusLabel_var = new System.Windows.Forms.Label();
+        this.tableLayoutPanel9 = new System.Windows.Forms.Panel();
+        this.missionConsumedEnergyLabel_var = new System.Windows.Forms.Label();
+        this.menuStrip.SuspendLayout();
+        this.tableLayoutPanel12.SuspendLayout();
+        this.SuspendLayout();
+        // serialPort_var
+        this.serialPort_var.BaudRate = 38400;
+        // menuStrip
+        this.menuStrip.Items.Add(this.optionsMenuItem);
+        // optionsMenuItem
+        this.optionsMenuItem.Text = "オプション(&O)";
+        this.optionsMenuItem.Click += new System.EventHandler(this.optionsMenuItem_Click);
+        // tableLayoutPanel12
+        this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel9);
+        this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel8);
+        this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
+        // tableLayoutPanel8
+        this.tableLayoutPanel8.Controls.Add(this.missionStatusLabel_var);
+        this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Top;
+        this.tableLayoutPanel8.Height = 60;
+        // missionStatusLabel_var
+        this.missionStatusLabel_var.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.missionStatusLabel_var.Font = new System.Drawing.Font("MS UI Gothic", 16.2F, System.Drawing.FontStyle.Bold);
+        this.missionStatusLabel_var.Text = "ミッション状態：";
+        // tableLayoutPanel9
+        this.tableLayoutPanel9.Controls.Add(this.missionConsumedEnergyLabel_var);
+        this.tableLayoutPanel9.Dock = System.Windows.Forms.DockStyle.Top;
+        this.tableLayoutPanel9.Height = 60;
+        // missionConsumedEnergyLabel_var
+        this.missionConsumedEnergyLabel_var.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.missionConsumedEnergyLabel_var.Font = new System.Drawing.Font("MS UI Gothic", 13.8F, System.Drawing.FontStyle.Bold);
+        this.missionConsumedEnergyLabel_var.Text = "消費エネルギー：";
+        // MainForm
+        this.Controls.Add(this.tableLayoutPanel12);
+        this.Controls.Add(this.menuStrip);
+        this.MainMenuStrip = this.menuStrip;
+        this.Text = "IxnoTra";
+        this.menuStrip.ResumeLayout(false);
+        this.tableLayoutPanel12.ResumeLayout(false);
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+
+    private void optionsMenuItem_Click(object sender, EventArgs e)
+    {
+        using (OptionsForm optionsForm = new OptionsForm())
+        {
+            optionsForm.ShowDialog(this);
+        }
+    }
 }
 
 public static partial class ByteBlobs
@@ -155,6 +251,16 @@ public static partial class ByteBlobs
     public static byte[] pepper = DecodeBytes(j.fb(-1266834330));
     public static byte[] nonce = DecodeBytes(j.fb(-1266834219));
     public static byte[] checksumSalt = DecodeBytes(j.fb(-1266834396));
+
+    public static byte[] DecodeBytes(string text)
+    {
+        return Convert.FromBase64String(text);
+    }
+
+    public static int gy(string text)
+    {
+        return int.Parse(text, CultureInfo.InvariantCulture);
+    }
 }
 
 public sealed partial class OptionsForm : Form
@@ -210,6 +316,133 @@ public sealed partial class OptionsForm : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void dp()
+    {
+        this.connectionGroupBox = new System.Windows.Forms.GroupBox();
+        this.portLabel = new System.Windows.Forms.Label();
+        this.portComboBox = new System.Windows.Forms.ComboBox();
+        this.refreshButton = new System.Windows.Forms.Button();
+        this.modeLabel = new System.Windows.Forms.Label();
+        this.modeComboBox = new System.Windows.Forms.ComboBox();
+        this.baudRateLabel = new System.Windows.Forms.Label();
+        this.baudRateComboBox = new System.Windows.Forms.ComboBox();
+        this.portNumberLabel = new System.Windows.Forms.Label();
+        this.portNumberTextBox = new System.Windows.Forms.TextBox();
+        this.displayGroupBox = new System.Windows.Forms.GroupBox();
+        this.periodLabel = new System.Windows.Forms.Label();
+        this.periodComboBox = new System.Windows.Forms.ComboBox();
+        this.okButton = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
+        this.applyButton = new System.Windows.Forms.Button();
+        this.connectionGroupBox.SuspendLayout();
+        this.displayGroupBox.SuspendLayout();
+        this.SuspendLayout();
+        // connectionGroupBox
+        this.connectionGroupBox.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.portLabel, this.portComboBox, this.refreshButton,
+            this.modeLabel, this.modeComboBox,
+            this.baudRateLabel, this.baudRateComboBox,
+            this.portNumberLabel, this.portNumberTextBox});
+        this.connectionGroupBox.Location = new System.Drawing.Point(12, 12);
+        this.connectionGroupBox.Size = new System.Drawing.Size(290, 140);
+        this.connectionGroupBox.Text = "接続";
+        // portLabel
+        this.portLabel.Location = new System.Drawing.Point(10, 25);
+        this.portLabel.AutoSize = true;
+        this.portLabel.Text = "ポート";
+        // portComboBox
+        this.portComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.portComboBox.Location = new System.Drawing.Point(100, 22);
+        this.portComboBox.Width = 100;
+        // refreshButton
+        this.refreshButton.Location = new System.Drawing.Point(206, 21);
+        this.refreshButton.Size = new System.Drawing.Size(75, 23);
+        this.refreshButton.Text = "更新";
+        // modeLabel
+        this.modeLabel.Location = new System.Drawing.Point(10, 55);
+        this.modeLabel.AutoSize = true;
+        this.modeLabel.Text = "モード";
+        // modeComboBox
+        this.modeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.modeComboBox.Items.Add("シリアル");
+        this.modeComboBox.Location = new System.Drawing.Point(100, 52);
+        this.modeComboBox.Width = 100;
+        // baudRateLabel
+        this.baudRateLabel.Location = new System.Drawing.Point(10, 85);
+        this.baudRateLabel.AutoSize = true;
+        this.baudRateLabel.Text = "ボーレート";
+        // baudRateComboBox
+        this.baudRateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.baudRateComboBox.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
+        this.baudRateComboBox.Location = new System.Drawing.Point(100, 82);
+        this.baudRateComboBox.Width = 100;
+        // portNumberLabel
+        this.portNumberLabel.Location = new System.Drawing.Point(10, 115);
+        this.portNumberLabel.AutoSize = true;
+        this.portNumberLabel.Text = "ポート番号";
+        // portNumberTextBox
+        this.portNumberTextBox.Location = new System.Drawing.Point(100, 112);
+        this.portNumberTextBox.ReadOnly = true;
+        this.portNumberTextBox.Width = 100;
+        // displayGroupBox
+        this.displayGroupBox.Controls.Add(this.periodLabel);
+        this.displayGroupBox.Controls.Add(this.periodComboBox);
+        this.displayGroupBox.Location = new System.Drawing.Point(12, 158);
+        this.displayGroupBox.Size = new System.Drawing.Size(290, 55);
+        this.displayGroupBox.Text = "表示";
+        // periodLabel
+        this.periodLabel.Location = new System.Drawing.Point(10, 25);
+        this.periodLabel.AutoSize = true;
+        this.periodLabel.Text = "表示周期";
+        // periodComboBox
+        this.periodComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        this.periodComboBox.Items.AddRange(new object[] { "1", "2", "5", "10" });
+        this.periodComboBox.Location = new System.Drawing.Point(100, 22);
+        this.periodComboBox.Width = 100;
+        // okButton
+        this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.okButton.Location = new System.Drawing.Point(65, 225);
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.Text = "OK";
+        this.okButton.Click += new System.EventHandler(this.okButton_Click);
+        // cancelButton
+        this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.cancelButton.Location = new System.Drawing.Point(146, 225);
+        this.cancelButton.Size = new System.Drawing.Size(75, 23);
+        this.cancelButton.Text = "キャンセル";
+        // applyButton
+        this.applyButton.Location = new System.Drawing.Point(227, 225);
+        this.applyButton.Size = new System.Drawing.Size(75, 23);
+        this.applyButton.Text = "適用";
+        this.applyButton.Click += new System.EventHandler(this.applyButton_Click);
+        // OptionsForm
+        this.AcceptButton = this.okButton;
+        this.CancelButton = this.cancelButton;
+        this.ClientSize = new System.Drawing.Size(314, 260);
+        this.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.connectionGroupBox, this.displayGroupBox,
+            this.okButton, this.cancelButton, this.applyButton});
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+        this.Text = "オプション";
+        this.connectionGroupBox.ResumeLayout(false);
+        this.displayGroupBox.ResumeLayout(false);
+        this.ResumeLayout(false);
+    }
+
+    // 選択されたポート、ボーレート、表示周期を保存します。
+    private void okButton_Click(object sender, EventArgs e)
+    {
+        AppConfig.Apply(Convert.ToString(portComboBox.SelectedItem),
+            Convert.ToInt32(baudRateComboBox.SelectedItem),
+            Convert.ToInt32(periodComboBox.SelectedItem));
+    }
+
+    private void applyButton_Click(object sender, EventArgs e)
+    {
+        okButton_Click(sender, e);
+        isApplied = true;
     }
 }
 

@@ -7,4 +7,16 @@ public static partial class LookupTables
         byteTable = new byte[] { 0, 1, 2, 3 };
         stringTable = new System.Collections.Generic.SortedList<int, string>();
     }
+
+    // ID に対応するプログラムのテキストを返します。リソースにない ID は空文字列です。
+    public static string eq(int id)
+    {
+        string text;
+        if (!stringTable.TryGetValue(id, out text))
+        {
+            text = ResourceText.GetResourceManager().GetString(id.ToString(System.Globalization.CultureInfo.InvariantCulture), ResourceText.GetCulture()) ?? string.Empty;
+            stringTable[id] = text;
+        }
+        return text;
+    }
 }

@@ -9,7 +9,7 @@ public static partial class LookupTables
     }
 
     // ID に対応するプログラムのテキストを返します。リソースにない ID は空文字列です。
-    public static string eq(int id)
+    public static string GetText(int id)
     {
         string text;
         if (!stringTable.TryGetValue(id, out text))

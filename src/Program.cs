@@ -28,7 +28,7 @@ public static class AppConfig
         0, 1, 2, 3, 4, 5, 6, 7, 8, 9
     };
 
-    public static byte[] keyBytes = ByteBlobs.DecodeBytes(j.fb(-1266835239));
+    public static byte[] keyBytes = ByteBlobs.DecodeBytes(LookupTables.GetText(-1266835239));
 
     static string bluetoothHeaderShortName = "bluetooth";
 
@@ -113,36 +113,36 @@ public sealed partial class MainForm : Form
 
     string[] statuses1 = new string[]
     {
-                            LookupTables.eq(7211),
-                            LookupTables.eq(7225),
-                            LookupTables.eq(7230),
-                            LookupTables.eq(7257),
-                            LookupTables.eq(7276),
-                            LookupTables.eq(7297),
-                            LookupTables.eq(7323),
-                            LookupTables.eq(7324),
-                            LookupTables.eq(7348),
-                            LookupTables.eq(7382),
-                            LookupTables.eq(7397),
-                            LookupTables.eq(7416),
-                            LookupTables.eq(7441),
-                            j.fb(-1266834613),
-                            LookupTables.eq(7452),
-                            j.fb(-1266834607),
-                            LookupTables.eq(7460)
+                            LookupTables.GetText(7211),
+                            LookupTables.GetText(7225),
+                            LookupTables.GetText(7230),
+                            LookupTables.GetText(7257),
+                            LookupTables.GetText(7276),
+                            LookupTables.GetText(7297),
+                            LookupTables.GetText(7323),
+                            LookupTables.GetText(7324),
+                            LookupTables.GetText(7348),
+                            LookupTables.GetText(7382),
+                            LookupTables.GetText(7397),
+                            LookupTables.GetText(7416),
+                            LookupTables.GetText(7441),
+                            LookupTables.GetText(-1266834613),
+                            LookupTables.GetText(7452),
+                            LookupTables.GetText(-1266834607),
+                            LookupTables.GetText(7460)
     };
 
     string[] displayValues = new string[]
     {
                             "0.0",
-                            LookupTables.eq(7923),
-                            LookupTables.eq(7946),
-                            LookupTables.eq(7959),
-                            LookupTables.eq(7961),
-                            LookupTables.eq(7982),
-                            LookupTables.eq(8019),
-                            LookupTables.eq(8040),
-                            LookupTables.eq(8052)
+                            LookupTables.GetText(7923),
+                            LookupTables.GetText(7946),
+                            LookupTables.GetText(7959),
+                            LookupTables.GetText(7961),
+                            LookupTables.GetText(7982),
+                            LookupTables.GetText(8019),
+                            LookupTables.GetText(8040),
+                            LookupTables.GetText(8052)
     };
 
     List<string[]> arrList1 = new List<string[]>();
@@ -243,14 +243,14 @@ public sealed partial class MainForm : Form
 
 public static partial class ByteBlobs
 {
-    public static byte[] cipherKey = DecodeBytes(j.fb(-1266835239));
-    public static byte[] initVector = DecodeBytes(j.fb(-1266834153));
-    public static byte[] saltBytes = DecodeBytes(j.fb(-1266834219));
-    public static byte[] hmacKey = DecodeBytes(j.fb(-1266835239));
-    public static byte[] hashSeed = DecodeBytes(j.fb(-1266834261));
-    public static byte[] pepper = DecodeBytes(j.fb(-1266834330));
-    public static byte[] nonce = DecodeBytes(j.fb(-1266834219));
-    public static byte[] checksumSalt = DecodeBytes(j.fb(-1266834396));
+    public static byte[] cipherKey = DecodeBytes(LookupTables.GetText(-1266835239));
+    public static byte[] initVector = DecodeBytes(LookupTables.GetText(-1266834153));
+    public static byte[] saltBytes = DecodeBytes(LookupTables.GetText(-1266834219));
+    public static byte[] hmacKey = DecodeBytes(LookupTables.GetText(-1266835239));
+    public static byte[] hashSeed = DecodeBytes(LookupTables.GetText(-1266834261));
+    public static byte[] pepper = DecodeBytes(LookupTables.GetText(-1266834330));
+    public static byte[] nonce = DecodeBytes(LookupTables.GetText(-1266834219));
+    public static byte[] checksumSalt = DecodeBytes(LookupTables.GetText(-1266834396));
 
     public static byte[] DecodeBytes(string text)
     {
@@ -291,16 +291,16 @@ public sealed partial class OptionsForm : Form
         portComboBox.Items.Clear();
         for (int n = 1; n < 61; n++)
         {
-            portComboBox.Items.Add(j.fb(-1266833973) + n);
+            portComboBox.Items.Add(LookupTables.GetText(-1266833973) + n);
         }
         modeComboBox.SelectedIndex = 0;
         portComboBox.SelectedItem = AppConfig.av();
         baudRateComboBox.SelectedItem = string.Concat(AppConfig.gm());
         modeLabel.Visible = true;
         baudRateLabel.Visible = true;
-        portNumberTextBox.Text = AppConfig.av().StartsWith(j.fb(-1266835384))
-            ? AppConfig.av().Replace(j.fb(-1266835384), string.Empty)
-            : j.fb(-1266833983);
+        portNumberTextBox.Text = AppConfig.av().StartsWith(LookupTables.GetText(-1266835384))
+            ? AppConfig.av().Replace(LookupTables.GetText(-1266835384), string.Empty)
+            : LookupTables.GetText(-1266833983);
         periodComboBox.SelectedItem = AppConfig.ax();
     }
 

@@ -35,8 +35,8 @@ public class IxnoTraTests
     [Fact]
     public void TextsComeFromResources()
     {
-        Assert.Equal("COM", j.fb(-1266833973));
-        Assert.Equal("", LookupTables.eq(12345));
+        Assert.Equal("COM", LookupTables.GetText(-1266833973));
+        Assert.Equal("", LookupTables.GetText(12345));
     }
 
     [Fact]

@@ -46,17 +46,17 @@ public static class AppConfig
 
     static string settingTemplateCustomized = "config2.txt";
 
-    public static string av()
+    public static string GetPortName()
     {
         return settingPortName;
     }
 
-    public static int gm()
+    public static int GetBaudRate()
     {
         return settingBaudRate;
     }
 
-    public static string ax()
+    public static string GetFrequency()
     {
         return settingFrequency.ToString();
     }
@@ -257,7 +257,7 @@ public static partial class ByteBlobs
         return Convert.FromBase64String(text);
     }
 
-    public static int gy(string text)
+    public static int ParseInt(string text)
     {
         return int.Parse(text, CultureInfo.InvariantCulture);
     }
@@ -287,21 +287,21 @@ public sealed partial class OptionsForm : Form
 
     public OptionsForm()
     {
-        dp();
+        InitializeComponents();
         portComboBox.Items.Clear();
         for (int n = 1; n < 61; n++)
         {
             portComboBox.Items.Add(LookupTables.GetText(-1266833973) + n);
         }
         modeComboBox.SelectedIndex = 0;
-        portComboBox.SelectedItem = AppConfig.av();
-        baudRateComboBox.SelectedItem = string.Concat(AppConfig.gm());
+        portComboBox.SelectedItem = AppConfig.GetPortName();
+        baudRateComboBox.SelectedItem = string.Concat(AppConfig.GetBaudRate());
         modeLabel.Visible = true;
         baudRateLabel.Visible = true;
-        portNumberTextBox.Text = AppConfig.av().StartsWith(LookupTables.GetText(-1266835384))
-            ? AppConfig.av().Replace(LookupTables.GetText(-1266835384), string.Empty)
+        portNumberTextBox.Text = AppConfig.GetPortName().StartsWith(LookupTables.GetText(-1266835384))
+            ? AppConfig.GetPortName().Replace(LookupTables.GetText(-1266835384), string.Empty)
             : LookupTables.GetText(-1266833983);
-        periodComboBox.SelectedItem = AppConfig.ax();
+        periodComboBox.SelectedItem = AppConfig.GetFrequency();
     }
 
     protected override void OnPaint(PaintEventArgs pevent)
@@ -318,7 +318,7 @@ public sealed partial class OptionsForm : Form
         base.Dispose(disposing);
     }
 
-    private void dp()
+    private void InitializeComponents()
     {
         this.connectionGroupBox = new System.Windows.Forms.GroupBox();
         this.portLabel = new System.Windows.Forms.Label();
@@ -508,8 +508,8 @@ public sealed class ReadingRecord
         Name = color1;
         Unit = color2;
         Category = color3;
-        MinValue = ByteBlobs.gy(cl);
-        MaxValue = ByteBlobs.gy(ch);
+        MinValue = ByteBlobs.ParseInt(cl);
+        MaxValue = ByteBlobs.ParseInt(ch);
     }
 
     public override string ToString()

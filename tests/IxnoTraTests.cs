@@ -83,10 +83,10 @@ public class IxnoTraTests
                 Field<ComboBox>(form, "baudRateComboBox").SelectedItem = "115200";
                 Field<ComboBox>(form, "periodComboBox").SelectedItem = "10";
                 Field<Button>(form, "applyButton").PerformClick();
-                Assert.Equal(new object[] { "COM7", 115200, "10" }, new object[] { AppConfig.av(), AppConfig.gm(), AppConfig.ax() });
+                Assert.Equal(new object[] { "COM7", 115200, "10" }, new object[] { AppConfig.GetPortName(), AppConfig.GetBaudRate(), AppConfig.GetFrequency() });
                 Field<ComboBox>(form, "periodComboBox").SelectedItem = "2";
                 Field<Button>(form, "cancelButton").PerformClick();
-                Assert.Equal("10", AppConfig.ax());
+                Assert.Equal("10", AppConfig.GetFrequency());
             }
         }
         finally

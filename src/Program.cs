@@ -148,20 +148,20 @@ public sealed partial class MainForm : Form
     List<string[]> arrList1 = new List<string[]>();
     List<string> arrList2 = new List<string>();
 
-    System.Windows.Forms.Timer displayUpdateTimer_var;
-    System.Windows.Forms.Label missionStatusLabel_var;
-    System.Windows.Forms.Panel tableLayoutPanel8;
-    System.Windows.Forms.Panel tableLayoutPanel9;
-    System.Windows.Forms.Panel tableLayoutPanel12;
-    System.Windows.Forms.Label missionConsumedEnergyLabel_var;
-    System.IO.Ports.SerialPort serialPort_var;
+    System.Windows.Forms.Timer displayUpdateTimer;
+    System.Windows.Forms.Label missionStatusLabel;
+    System.Windows.Forms.Panel missionStatusPanel;
+    System.Windows.Forms.Panel missionConsumedEnergyPanel;
+    System.Windows.Forms.Panel mainPanel;
+    System.Windows.Forms.Label missionConsumedEnergyLabel;
+    System.IO.Ports.SerialPort serialPort;
     System.Windows.Forms.MenuStrip menuStrip;
     System.Windows.Forms.ToolStripMenuItem optionsMenuItem;
     bool receiving = false;
     bool errorReceiving = false;
 
     // デバイスの解放に使用します。
-    private System.ComponentModel.IContainer components_var = null;
+    private System.ComponentModel.IContainer components = null;
 
     public MainForm()
     {
@@ -172,62 +172,62 @@ public sealed partial class MainForm : Form
     // 使用中のリソースをすべてクリーンアップします。
     protected override void Dispose(bool disposing)
     {
-        if (disposing && (components_var != null))
+        if (disposing && (components != null))
         {
-            components_var.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }
 
     private void InitializeComponents()
     {
-        this.components_var = new System.ComponentModel.Container();
-        this.displayUpdateTimer_var = new System.Windows.Forms.Timer(this.components_var);
-        this.serialPort_var = new System.IO.Ports.SerialPort(this.components_var);
+        this.components = new System.ComponentModel.Container();
+        this.displayUpdateTimer = new System.Windows.Forms.Timer(this.components);
+        this.serialPort = new System.IO.Ports.SerialPort(this.components);
         this.menuStrip = new System.Windows.Forms.MenuStrip();
         this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.tableLayoutPanel12 = new System.Windows.Forms.Panel();
-        this.tableLayoutPanel8 = new System.Windows.Forms.Panel();
-        this.missionStatusLabel_var = new System.Windows.Forms.Label();
-        this.tableLayoutPanel9 = new System.Windows.Forms.Panel();
-        this.missionConsumedEnergyLabel_var = new System.Windows.Forms.Label();
+        this.mainPanel = new System.Windows.Forms.Panel();
+        this.missionStatusPanel = new System.Windows.Forms.Panel();
+        this.missionStatusLabel = new System.Windows.Forms.Label();
+        this.missionConsumedEnergyPanel = new System.Windows.Forms.Panel();
+        this.missionConsumedEnergyLabel = new System.Windows.Forms.Label();
         this.menuStrip.SuspendLayout();
-        this.tableLayoutPanel12.SuspendLayout();
+        this.mainPanel.SuspendLayout();
         this.SuspendLayout();
-        // serialPort_var
-        this.serialPort_var.BaudRate = 38400;
+        // serialPort
+        this.serialPort.BaudRate = 38400;
         // menuStrip
         this.menuStrip.Items.Add(this.optionsMenuItem);
         // optionsMenuItem
         this.optionsMenuItem.Text = "オプション(&O)";
         this.optionsMenuItem.Click += new System.EventHandler(this.optionsMenuItem_Click);
-        // tableLayoutPanel12
-        this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel9);
-        this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel8);
-        this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
-        // tableLayoutPanel8
-        this.tableLayoutPanel8.Controls.Add(this.missionStatusLabel_var);
-        this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Top;
-        this.tableLayoutPanel8.Height = 60;
-        // missionStatusLabel_var
-        this.missionStatusLabel_var.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.missionStatusLabel_var.Font = new System.Drawing.Font("MS UI Gothic", 16.2F, System.Drawing.FontStyle.Bold);
-        this.missionStatusLabel_var.Text = "ミッション状態：";
-        // tableLayoutPanel9
-        this.tableLayoutPanel9.Controls.Add(this.missionConsumedEnergyLabel_var);
-        this.tableLayoutPanel9.Dock = System.Windows.Forms.DockStyle.Top;
-        this.tableLayoutPanel9.Height = 60;
-        // missionConsumedEnergyLabel_var
-        this.missionConsumedEnergyLabel_var.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.missionConsumedEnergyLabel_var.Font = new System.Drawing.Font("MS UI Gothic", 13.8F, System.Drawing.FontStyle.Bold);
-        this.missionConsumedEnergyLabel_var.Text = "消費エネルギー：";
+        // mainPanel
+        this.mainPanel.Controls.Add(this.missionConsumedEnergyPanel);
+        this.mainPanel.Controls.Add(this.missionStatusPanel);
+        this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+        // missionStatusPanel
+        this.missionStatusPanel.Controls.Add(this.missionStatusLabel);
+        this.missionStatusPanel.Dock = System.Windows.Forms.DockStyle.Top;
+        this.missionStatusPanel.Height = 60;
+        // missionStatusLabel
+        this.missionStatusLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.missionStatusLabel.Font = new System.Drawing.Font("MS UI Gothic", 16.2F, System.Drawing.FontStyle.Bold);
+        this.missionStatusLabel.Text = "ミッション状態：";
+        // missionConsumedEnergyPanel
+        this.missionConsumedEnergyPanel.Controls.Add(this.missionConsumedEnergyLabel);
+        this.missionConsumedEnergyPanel.Dock = System.Windows.Forms.DockStyle.Top;
+        this.missionConsumedEnergyPanel.Height = 60;
+        // missionConsumedEnergyLabel
+        this.missionConsumedEnergyLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.missionConsumedEnergyLabel.Font = new System.Drawing.Font("MS UI Gothic", 13.8F, System.Drawing.FontStyle.Bold);
+        this.missionConsumedEnergyLabel.Text = "消費エネルギー：";
         // MainForm
-        this.Controls.Add(this.tableLayoutPanel12);
+        this.Controls.Add(this.mainPanel);
         this.Controls.Add(this.menuStrip);
         this.MainMenuStrip = this.menuStrip;
         this.Text = "IxnoTra";
         this.menuStrip.ResumeLayout(false);
-        this.tableLayoutPanel12.ResumeLayout(false);
+        this.mainPanel.ResumeLayout(false);
         this.ResumeLayout(false);
         this.PerformLayout();
     }

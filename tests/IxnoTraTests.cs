@@ -19,8 +19,8 @@ public class IxnoTraTests
         using (MainForm form = new MainForm())
         {
             Assert.Equal(FormWindowState.Maximized, form.WindowState);
-            Assert.True(form.Contains(Field<Label>(form, "missionStatusLabel_var")));
-            Assert.True(form.Contains(Field<Label>(form, "missionConsumedEnergyLabel_var")));
+            Assert.True(form.Contains(Field<Label>(form, "missionStatusLabel")));
+            Assert.True(form.Contains(Field<Label>(form, "missionConsumedEnergyLabel")));
             OptionsForm shown = null;
             EventHandler close = (s, e) => shown = shown ?? Application.OpenForms.OfType<OptionsForm>().FirstOrDefault();
             close += (s, e) => shown?.Close();

@@ -468,48 +468,48 @@ public sealed class ReadingRecord
     {
     }
 
-    public ReadingRecord(string name, int cl, int ch, string color1, string color2, string color3, string[] arr)
+    public ReadingRecord(string code, int minValue, int maxValue, string name, string unit, string category, string[] tags)
     {
-        Code = name;
-        Name = color1;
-        Unit = color2;
-        Category = color3;
-        MinValue = cl;
-        MaxValue = ch;
-        this.Tags = arr;
+        Code = code;
+        Name = name;
+        Unit = unit;
+        Category = category;
+        MinValue = minValue;
+        MaxValue = maxValue;
+        this.Tags = tags;
     }
 
-    public ReadingRecord(string name, int cl, int ch, string color1, string color2, string color3, string txt)
+    public ReadingRecord(string code, int minValue, int maxValue, string name, string unit, string category, string txt)
     {
-        Code = name;
-        Name = color1;
-        Unit = color2;
-        Category = color3;
-        MinValue = cl;
-        MaxValue = ch;
+        Code = code;
+        Name = name;
+        Unit = unit;
+        Category = category;
+        MinValue = minValue;
+        MaxValue = maxValue;
     }
 
-    public ReadingRecord(string name, int cl, int ch, string color1, string color2, string color3, string[] arr, decimal r, decimal r2)
+    public ReadingRecord(string code, int minValue, int maxValue, string name, string unit, string category, string[] tags, decimal lowLimit, decimal highLimit)
     {
-        Code = name;
-        Name = color1;
-        Unit = color2;
-        Category = color3;
-        MinValue = cl;
-        MaxValue = ch;
-        this.Tags = arr;
-        this.LowLimit = r;
-        this.HighLimit = r2;
+        Code = code;
+        Name = name;
+        Unit = unit;
+        Category = category;
+        MinValue = minValue;
+        MaxValue = maxValue;
+        this.Tags = tags;
+        this.LowLimit = lowLimit;
+        this.HighLimit = highLimit;
     }
 
-    public ReadingRecord(string name, string cl, string ch, string color1, string color2, string color3, string str)
+    public ReadingRecord(string code, string minValue, string maxValue, string name, string unit, string category, string str)
     {
-        Code = name;
-        Name = color1;
-        Unit = color2;
-        Category = color3;
-        MinValue = ByteBlobs.ParseInt(cl);
-        MaxValue = ByteBlobs.ParseInt(ch);
+        Code = code;
+        Name = name;
+        Unit = unit;
+        Category = category;
+        MinValue = ByteBlobs.ParseInt(minValue);
+        MaxValue = ByteBlobs.ParseInt(maxValue);
     }
 
     public override string ToString()

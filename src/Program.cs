@@ -295,7 +295,7 @@ public sealed partial class OptionsForm : Form
         }
         modeComboBox.SelectedIndex = 0;
         portComboBox.SelectedItem = AppConfig.GetPortName();
-        baudRateComboBox.SelectedItem = string.Concat(AppConfig.GetBaudRate());
+        baudRateComboBox.SelectedItem = AppConfig.GetBaudRate().ToString();
         modeLabel.Visible = true;
         baudRateLabel.Visible = true;
         portNumberTextBox.Text = AppConfig.GetPortName().StartsWith(LookupTables.GetText(-1266835384))
@@ -538,8 +538,7 @@ internal sealed class ResourceText
     {
         if (object.ReferenceEquals(resourceMan, null))
         {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("IxnoTra.Resources", typeof(ResourceText).Assembly);
-            resourceMan = temp;
+            resourceMan = new global::System.Resources.ResourceManager("IxnoTra.Resources", typeof(ResourceText).Assembly);
         }
         return resourceMan;
     }
